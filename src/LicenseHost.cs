@@ -21,7 +21,7 @@ internal sealed class LicenseHost : ILicenseManager {
         return (string)ResourceLoader.GetDispatcher().Invoke(ResourceLoader.OpenResourceStream(), "125", args);
     }
 
-    public IPackageInfo GetPackageInfo() {
+    public IPackageInfo GetLicense() {
         object[] args = new object[1];
         args[0] = this;
         return (IPackageInfo)ResourceLoader.GetDispatcher().Invoke(ResourceLoader.OpenResourceStream(), "186", args);
@@ -75,7 +75,7 @@ internal sealed class LicenseHost : ILicenseManager {
         return (bool)ResourceLoader.GetDispatcher().Invoke(ResourceLoader.OpenResourceStream(), "22", args);
     }
 
-    public bool CheckPackage(IPackageInfo package) {
+    public bool CheckLicense(IPackageInfo package) {
         object[] args = new object[2];
         args[0] = this;
         args[1] = package;

@@ -15,10 +15,6 @@ public sealed partial class MainWindow : System.Windows.Window, System.Windows.M
 {
 	private readonly LiveStreamViewModel viewModel;
 
-	internal WebView2 webView;
-
-	private bool contentLoaded;
-
 	public MainWindow(LiveStreamViewModel viewModel)
 		: base()
 	{
@@ -96,18 +92,5 @@ public sealed partial class MainWindow : System.Windows.Window, System.Windows.M
 	private void CheckUpdate_Click(object sender, RoutedEventArgs e)
 	{
 		AppUpdater.StartUpdateCheck();
-	}
-
-	[global::System.Diagnostics.DebuggerNonUserCode]
-	[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.5.0")]
-	public void InitializeComponent()
-	{
-		if (contentLoaded)
-		{
-			return;
-		}
-		contentLoaded = true;
-		Uri resourceLocator = new Uri(StringCache.GetString(-319204776), global::System.UriKind.Relative);
-		System.Windows.Application.LoadComponent(this, resourceLocator);
 	}
 }

@@ -7,13 +7,11 @@ namespace App.Installer;
 /// Gate window shown before the main UI: it either confirms the browser runtime and hands off to
 /// the refreshable, or tells the user and ends the app.
 /// </summary>
-public sealed class SetupWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector
+public sealed partial class SetupWindow : System.Windows.Window, System.Windows.Markup.IComponentConnector
 {
 	private readonly IRefreshable refreshable;
 
 	private readonly WebView2SetupViewModel viewModel;
-
-	private bool contentLoaded;
 
 	public SetupWindow(WebView2SetupViewModel viewModel, IRefreshable refreshable)
 		: base()
@@ -38,36 +36,6 @@ public sealed class SetupWindow : System.Windows.Window, System.Windows.Markup.I
 		{
 			MessageBox.Show(StringCache.GetString(-319204713), StringCache.GetString(-319204648), MessageBoxButton.OK, MessageBoxImage.Error);
 			Application.Current.Shutdown();
-		}
-	}
-
-	[global::System.Diagnostics.DebuggerNonUserCode]
-	[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.5.0")]
-	public void InitializeComponent()
-	{
-		if (contentLoaded)
-		{
-			return;
-		}
-		contentLoaded = true;
-		Uri resourceLocator = new Uri(StringCache.GetString(-319204567), global::System.UriKind.Relative);
-		System.Windows.Application.LoadComponent(this, resourceLocator);
-	}
-
-	[global::System.Diagnostics.DebuggerNonUserCode]
-	[global::System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "9.0.5.0")]
-	[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-	void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-	{
-		// Id 1 is the window itself; any other id only marks the content as loaded.
-		switch (connectionId)
-		{
-		case 1:
-			((SetupWindow)target).Loaded += Window_Loaded;
-			break;
-		default:
-			contentLoaded = true;
-			break;
 		}
 	}
 }

@@ -1,0 +1,6 @@
+/// <summary>
+/// Argument of ILicenseBuilder.WithAttribute; nothing reads a member of it.
+/// </summary>
+public sealed class il
+{
+}
