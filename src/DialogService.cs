@@ -15,15 +15,14 @@ public sealed class DialogService
     internal ActivationInfo? GetRtmpUrlList(string response)
     {
         using JsonDocument document = JsonDocument.Parse(response);
-        JsonElement? streamUrl = Find(document.RootElement, "data", "stream_url");
-        JsonElement? pushUrl = streamUrl == null ? null : Find(streamUrl.Value, "rtmp_push_url");
+        JsonElement? pushUrl = Find(document.RootElement, "data", "stream_url", "rtmp_push_url");
         if (pushUrl?.ValueKind != JsonValueKind.String)
         {
             return null;
         }
         ActivationInfo info = new ActivationInfo();
         info.SetLicenseCode(pushUrl.Value.GetString()!);
-        JsonElement? pushUrls = Find(streamUrl!.Value, "push_urls");
+        JsonElement? pushUrls = Find(document.RootElement, "data", "stream_url", "push_urls");
         if (pushUrls?.ValueKind == JsonValueKind.Array && pushUrls.Value.GetArrayLength() > 0)
         {
             info.Features = pushUrls.Value.EnumerateArray().Select(url => url.GetString()!).ToArray();
