@@ -34,9 +34,9 @@ public static class WebViewChecker
     /// </summary>
     public static async Task<bool> RunInstallerAsync()
     {
+        string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".exe");
         try
         {
-            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".exe");
             using (HttpClient client = new HttpClient())
             {
                 await File.WriteAllBytesAsync(path, await client.GetByteArrayAsync(BootstrapperUrl));
@@ -45,13 +45,16 @@ public static class WebViewChecker
             {
                 await process.WaitForExitAsync();
             }
-            File.Delete(path);
             return IsWebView2Available();
         }
         catch (Exception ex)
         {
             Log.Error(ex, "WebView2 install failed");
             return false;
+        }
+        finally
+        {
+            File.Delete(path);
         }
     }
 }
