@@ -52,12 +52,13 @@ public sealed class AppUpdater
                     // throws and lands in the outer catch.
                     Version version = Assembly.GetEntryAssembly()?.GetName()?.Version!;
                     version.ToString();
-                    // MinimumVersion must parse as a version string or this throws.
-                    var needToUpdate = new Version(args.Mandatory.MinimumVersion);
+                    // A feed without a minimum version gives none; a given one must parse as a
+                    // version string or this throws.
+                    var needToUpdate = string.IsNullOrEmpty(args.Mandatory.MinimumVersion) ? null : new Version(args.Mandatory.MinimumVersion);
 
-                    // Forced only when flagged mandatory and the installed version is below the
-                    // minimum; otherwise the user may decline.
-                    if (args.Mandatory.Value && version < needToUpdate)
+                    // Forced when flagged mandatory and the installed version is below the minimum,
+                    // or no minimum is given; otherwise the user may decline.
+                    if (args.Mandatory.Value && (needToUpdate == null || version < needToUpdate))
                     {
                         messageBoxResult =
                            System.Windows.MessageBox.Show(
@@ -119,12 +120,14 @@ public sealed class AppUpdater
                                        MessageBoxImage.Error);
                 }
             }
-            // Reached on all handled paths; skipped when an exception is thrown.
-            AutoUpdater.CheckForUpdateEvent -= OnCheckForUpdate;
         }
         catch (Exception ex)
         {
             Log.Error("There is a problem AutoUpdater: " + ex.Message);
+        }
+        finally
+        {
+            AutoUpdater.CheckForUpdateEvent -= OnCheckForUpdate;
         }
     }
 }

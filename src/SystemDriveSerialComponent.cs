@@ -19,7 +19,7 @@ internal sealed class SystemDriveSerialComponent : IDeviceIdComponent
         // Takes the drive part, e.g. "C:" from "C:\Windows\system32".
         string systemPartition = systemRoot.Substring(0, 2);
 
-        using (var motherboardSearcher = new ManagementObjectSearcher("ASSOCIATORS OF {Win32_LogicalDisk.DeviceID='" + systemPartition + "'} WHERE AssocClass = Win32_LogicalDiskToPartition"))
+        using (var motherboardSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_LogicalDisk WHERE DeviceID='" + systemPartition + "'"))
 
             foreach (var motherboard in motherboardSearcher.Get().OfType<ManagementObject>())
                 foreach (var diskpart in motherboard.GetRelated("Win32_DiskPartition").OfType<ManagementObject>())

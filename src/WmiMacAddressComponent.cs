@@ -54,7 +54,8 @@ internal sealed class WmiMacAddressComponent : IDeviceIdComponent
 		List<string> values = new List<string>();
 		using (ManagementClass managementClass = new ManagementClass("Win32_NetworkAdapter", "SELECT MACAddress, AdapterTypeID, PhysicalAdapter FROM Win32_NetworkAdapter", new ObjectGetOptions()))
 		{
-			foreach (ManagementBaseObject adapter in managementClass.GetInstances())
+			using ManagementObjectCollection adapters = managementClass.GetInstances();
+			foreach (ManagementBaseObject adapter in adapters)
 			{
 				try
 				{
@@ -70,11 +71,11 @@ internal sealed class WmiMacAddressComponent : IDeviceIdComponent
 						}
 					}
 					value = adapter["AdapterTypeID"];
-					// Only a uint AdapterTypeID is checked, and 9 is the value treated as
-					// wireless; any other type keeps the adapter.
-					if (value is uint)
+					// Only a ushort AdapterTypeID (WMI's uint16) is checked, and 9 is the value
+					// treated as wireless; any other type keeps the adapter.
+					if (value is ushort)
 					{
-						uint adapterTypeId = (uint)value;
+						ushort adapterTypeId = (ushort)value;
 						if (excludeWireless && adapterTypeId == 9)
 						{
 							continue;
@@ -97,8 +98,8 @@ internal sealed class WmiMacAddressComponent : IDeviceIdComponent
 	}
 
 	/// <summary>
-	/// Same filters as the class route, but this route tests AdapterTypeID as ushort and adds MACs
-	/// unformatted. The two routes can therefore give different strings for the same machine.
+	/// Same filters as the class route, but this route adds MACs unformatted. The two routes can
+	/// therefore give different strings for the same machine.
 	/// </summary>
 	private static string GetValueFromSearcher(bool excludeWireless, bool excludeNonPhysical)
 	{
